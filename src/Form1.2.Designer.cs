@@ -1,0 +1,6 @@
+namespace WindowsApplication2
+{
+    partial class Form1
+    {
+    }
+}
