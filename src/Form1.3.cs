@@ -6,21 +6,6 @@ namespace WindowsApplication2
     public partial class Form1 : Form
     {
         //
-        // Static Variables
-        //
-        private static byte[] __static_instr_length;
-        /// <summary>
-        /// Parallel to __static_instr_length: one 4-byte entry per instruction, and these methods
-        /// only ever append 0, 0, 0, 0 here.
-        /// </summary>
-        private static byte[] __static_jmp_flags;
-        /// <summary>
-        /// Concatenated machine code of every instruction accepted so far, in call order; each
-        /// method appends its bytes only after the table lookup has succeeded.
-        /// </summary>
-        private static byte[] __static_bin_stream;
-
-        //
         // Static Functions
         //
         private static void instr_NEG(string line_string)

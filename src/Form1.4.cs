@@ -3,7 +3,7 @@ using System.Windows.Forms;
 
 namespace WindowsApplication2
 {
-	public class Form1 : System.Windows.Forms.Form
+	public partial class Form1 : System.Windows.Forms.Form
 	{                                             
 		/// <summary>
 		/// Running end offsets of the emitted instructions, one 4-byte little-endian entry per

@@ -6,10 +6,6 @@ namespace WindowsApplication2
 {
     partial class Form1
     {
-        private static byte[] __static_instr_length;
-        private static byte[] __static_jmp_flags;
-        private static byte[] __static_bin_stream;
-
         private static void instr_IMM(String line_string)
         {
                 if (line_string.Length != 8) throw new Exception();

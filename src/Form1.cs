@@ -1,13 +1,11 @@
 namespace WindowsApplication2 {
     using System;
     using System.Drawing;
+    using System.IO;
+    using System.Text;
     using System.Windows.Forms;
 
     public partial class Form1 : Form {
-        static byte[] __static_instr_length;
-        static byte[] __static_jmp_flags;
-        static byte[] __static_bin_stream;
-
         /// <summary>
         /// 必需的设计器变量。
         /// </summary>
@@ -16,6 +14,10 @@ namespace WindowsApplication2 {
         private TextBox textBox1;
         private TextBox textBox2;
         private OpenFileDialog openFileDialog1;
+
+        public Form1() {
+            InitializeComponent();
+        }
 
         /// <summary>
         /// 清理所有正在使用的资源。
@@ -97,6 +99,55 @@ namespace WindowsApplication2 {
 
         }
         #endregion
+
+        private void Form1_Load(object sender, EventArgs e) {
+            textBox2.Text = "请点击“打开 编译”，选择源文件";
+        }
+
+        private void button1_Click(object sender, EventArgs e) {
+            if (openFileDialog1.ShowDialog() == DialogResult.OK) {
+                compile_file(openFileDialog1.FileName);
+            }
+        }
+
+        /// <summary>
+        /// Encodes every line of the source file, then writes the code beside it as a .bin file.
+        /// The first line that no encoder accepts stops the compile before anything is written.
+        /// </summary>
+        internal void compile_file(String file_name) {
+            String[] lines = File.ReadAllLines(file_name);
+            StringBuilder listing = new StringBuilder();
+            __static_instr_length = new byte[4];
+            __static_jmp_flags = new byte[0];
+            __static_bin_stream = new byte[0];
+            for (int i = 0; i < lines.Length; i++) {
+                try {
+                    switch (lines[i].Substring(0, 3)) {
+                        case "MUL": instr_MUL(lines[i]); break;
+                        case "ROR": instr_ROR(lines[i]); break;
+                        case "SUB": instr_SUB(lines[i]); break;
+                        case "NEG": instr_NEG(lines[i]); break;
+                        case "FEN": instr_FEN(lines[i]); break;
+                        case "INC": instr_INC(lines[i]); break;
+                        case "ROL": instr_ROL(lines[i]); break;
+                        case "ORR": instr_ORR(lines[i]); break;
+                        default: instr_IMM(lines[i]); break;
+                    }
+                } catch (Exception) {
+                    textBox1.Text = listing.ToString();
+                    textBox2.Text = String.Format("第 {0} 行无法编译：{1}", i + 1, lines[i]);
+                    return;
+                }
+                int start = BitConverter.ToInt32(__static_instr_length, 4 * i);
+                int end = BitConverter.ToInt32(__static_instr_length, 4 * i + 4);
+                String code = BitConverter.ToString(__static_bin_stream, start, end - start).Replace('-', ' ');
+                listing.AppendFormat("{0:X8}  {1,-47}  {2}\r\n", start, code, lines[i]);
+            }
+            String bin_name = Path.ChangeExtension(file_name, ".bin");
+            File.WriteAllBytes(bin_name, __static_bin_stream);
+            textBox1.Text = listing.ToString();
+            textBox2.Text = String.Format("已写入 {0}，共 {1} 字节", bin_name, __static_bin_stream.Length);
+        }
 
         /// <summary>
         /// Encodes "MUL Rn" for n from 0 to 6 as a fixed 16-byte sequence, then appends it to the
