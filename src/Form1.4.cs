@@ -292,10 +292,9 @@ namespace WindowsApplication2
                             instr = new byte[] { 0xD1,0x07 };
                             break;                               
                         case "ROL [R6]":
-                            // R6 maps to rm 4. With mod=00, rm 4 would normally ask for a SIB
-                            // byte, and none is emitted here. This case is the same pattern as the
-                            // other registers, and its result depends on that encoding.
-                            instr = new byte[] { 0xD1,0x04 };
+                            // R6 maps to rm 4, and with mod=00 rm 4 asks for a SIB byte. So 87 E0
+                            // swaps R6 with R0, the rotate goes through [R0], and 87 E0 swaps back.
+                            instr = new byte[] { 0x87,0xE0,0xD1,0x00,0x87,0xE0 };
                             break;                            
                         case "ROL [R0],R0":
                             // In this form the address register is R0, but it sits in R1's slot
@@ -490,9 +489,9 @@ namespace WindowsApplication2
                                     instr = new byte[] { 0xC1,0x07,(byte)(number & 0xFF) };
                                     break;
                                 case "ROL [R6],":
-                                    // With rm 4 and mod=00, no SIB byte follows. This matches the
-                                    // single-operand "[R6]" case above.
-                                    instr = new byte[] { 0xC1,0x04,(byte)(number & 0xFF) };
+                                    // Swapped through [R0], as in the single-operand "[R6]" case
+                                    // above.
+                                    instr = new byte[] { 0x87,0xE0,0xC1,0x00,(byte)(number & 0xFF),0x87,0xE0 };
                                     break;
                                 default:
                                     throw new System.Exception();

@@ -575,7 +575,7 @@ namespace WindowsApplication2 {
                                     break;
                                 }
                             case "ROR [R6]": {
-                                    ins_bytes = new byte[] { 209, 12 };
+                                    ins_bytes = new byte[] { 135, 224, 209, 8, 135, 224 };
                                     break;
                                 }
                             case "ROR [R0],R0": {
@@ -812,7 +812,7 @@ namespace WindowsApplication2 {
                                                 break;
                                             }
                                         case "ROR [R6],": {
-                                                ins_bytes = new byte[] { 193, 12, (byte)(num & 0xff) };
+                                                ins_bytes = new byte[] { 135, 224, 193, 8, (byte)(num & 0xff), 135, 224 };
                                                 break;
                                             }
                                         default: {
