@@ -35,6 +35,14 @@ namespace WindowsApplication2.Tests {
         }
 
         [Fact]
+        public void start_shows_the_window_with_its_button_and_prompt() {
+            form.Show();
+            Assert.True(form.Visible);
+            Assert.Equal("打开 编译", text("button1"));
+            Assert.Contains("打开 编译", text("textBox2"));
+        }
+
+        [Fact]
         public void compile_writes_code_beside_source_and_lists_each_line() {
             String[] source = { "MUL R1", "ROR R4,R2", "SUB [R3],0000FF01", "FENCE", "0BADF00D" };
             String bin = compile(source);
