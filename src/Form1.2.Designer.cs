@@ -1,6 +1,0 @@
-namespace WindowsApplication2
-{
-    partial class Form1
-    {
-    }
-}
