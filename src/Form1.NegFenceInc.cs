@@ -12,86 +12,85 @@ namespace WindowsApplication2
         {
             // Substring(0, Length) takes the whole line, so matching is exact and case-sensitive;
             // extra spaces or lowercase text fall through to the default case.
-            string line_string_substr_0_0x11_0x12 = line_string.Substring(0, line_string.Length); {
-            byte[] __static_bin_stream_element_0;
+            byte[] code;
             // Each case picks the bytes for one accepted spelling; the R4, R5 and R6 bytes do not
             // follow the R0 to R3 order, so keep each case paired with its own bytes when editing.
-            switch (line_string_substr_0_0x11_0x12)
+            switch (line_string.Substring(0, line_string.Length))
             {
                 case "NEG R0":
-                    __static_bin_stream_element_0 = new byte[2]
+                    code = new byte[2]
                     {247
                     ,216
                     };
                 break;
                 case "NEG R1":
-                    __static_bin_stream_element_0 = new byte[2]
+                    code = new byte[2]
                     {247
                     ,217
                     };
                 break;
                 case "NEG R2":
-                    __static_bin_stream_element_0 = new byte[2]
+                    code = new byte[2]
                     {247
                     ,218
                     };
                 break;
                 case "NEG R3":
-                    __static_bin_stream_element_0 = new byte[2]
+                    code = new byte[2]
                     {247
                     ,219
                     };
                 break;
                 case "NEG R4":
-                    __static_bin_stream_element_0 = new byte[2]
+                    code = new byte[2]
                     {247
                     ,222
                     };
                 break;
                 case "NEG R5":
-                    __static_bin_stream_element_0 = new byte[2]
+                    code = new byte[2]
                     {247
                     ,223
                     };
                 break;
                 case "NEG R6":
-                    __static_bin_stream_element_0 = new byte[2]
+                    code = new byte[2]
                     {247
                     ,220
                     };
                 break;
                 case "NEG [R0]":
-                    __static_bin_stream_element_0 = new byte[2]
+                    code = new byte[2]
                     {247
                     , 24
                     };
                 break;
                 case "NEG [R1]":
-                    __static_bin_stream_element_0 = new byte[2]
+                    code = new byte[2]
                     {247
                     , 25
                     };
                 break;
                 case "NEG [R2]":
-                    __static_bin_stream_element_0 = new byte[2]
+                    code = new byte[2]
                     {247
                     , 26
                     };
                 break;
                 case "NEG [R3]":
-                    __static_bin_stream_element_0 = new byte[2]
+                    code = new byte[2]
                     {247
                     , 27
                     };
                 break;
                 case "NEG [R4]":
-                    __static_bin_stream_element_0 = new byte[2]
+                    code = new byte[2]
                     {247
                     , 30
                     };
                 break;
                 case "NEG [R5]":
-                    __static_bin_stream_element_0 = new byte[2]
+                    code = new byte[2]
                     {247
                     , 31
                     };
@@ -100,7 +99,7 @@ namespace WindowsApplication2
                     // The [R6] form is six bytes, not two: the NEG bytes of the [R0] case sit
                     // between two identical byte pairs (135, 224). Its length entry therefore
                     // grows by 6.
-                    __static_bin_stream_element_0 = new byte[6]
+                    code = new byte[6]
                     {135,
                     224,
                     247
@@ -121,48 +120,46 @@ namespace WindowsApplication2
                 // least 4 bytes before the first call, or the index goes negative and throws.
                 // Example: last entry 06 00 00 00 and a 2-byte NEG give 8, written as 08 00 00 00.
                 // The uint sum wraps past 4294967295.
-                uint __instr_length = 
-                    + ((uint) 
+                uint instr_length =
+                    ((uint)
                     __static_instr_length[__static_instr_length.Length - 4] 
                     + ((uint) __static_instr_length[__static_instr_length.Length - 3] << 8)
                     + ((uint) __static_instr_length[__static_instr_length.Length - 2] << 16)
                     + ((uint) __static_instr_length[__static_instr_length.Length - 1] << 24)) 
-                    + ((uint) __static_bin_stream_element_0.Length);
+                    + ((uint) code.Length);
                 // Splits the new total back into 4 little-endian bytes so that each entry has the
                 // same layout the next call reads back.
-                byte[] __return_element_0 = new byte[4] {
-                    (byte) ((__instr_length >>  0) & 0xff),
-                    (byte) ((__instr_length >>  8) & 0xff),
-                    (byte) ((__instr_length >> 16) & 0xff),
-                    (byte) ((__instr_length >> 24) & 0xff),
+                byte[] length_entry = new byte[4] {
+                    (byte) ((instr_length >>  0) & 0xff),
+                    (byte) ((instr_length >>  8) & 0xff),
+                    (byte) ((instr_length >> 16) & 0xff),
+                    (byte) ((instr_length >> 24) & 0xff),
                 };
-                byte[] __element_1 = __return_element_0;
                 // Arrays are rebuilt one element larger on every call, so assembling n
                 // instructions copies about n squared bytes in total.
-                byte[] __expand_array_0 = new byte[__static_instr_length.Length + 4];
-                System.Array.Copy(__static_instr_length, __expand_array_0, __static_instr_length.Length);
-                System.Array.Copy(__element_1, 0, __expand_array_0, __static_instr_length.Length, 4);
+                byte[] instr_length_total = new byte[__static_instr_length.Length + 4];
+                System.Array.Copy(__static_instr_length, instr_length_total, __static_instr_length.Length);
+                System.Array.Copy(length_entry, 0, instr_length_total, __static_instr_length.Length, 4);
                 // The length entry is appended before the other two streams grow. If a later copy
                 // throws, the entry count of this table no longer matches the jump flags.
-                __static_instr_length = __expand_array_0;
-            byte[] __element_2 = new byte[4] {0,
+                __static_instr_length = instr_length_total;
+            byte[] jmp_flag = new byte[4] {0,
                 0,
                 0,
                 0
                 };
             // Each instruction appends exactly one zero flag entry, keeping entry k of the flags
             // aligned with entry k of the lengths.
-            byte[] __expand_array_1 = new byte[__static_jmp_flags.Length + 4];
-                        System.Array.Copy(__static_jmp_flags, __expand_array_1, __static_jmp_flags.Length);
-            System.Array.Copy(__element_2, 0, __expand_array_1, __static_jmp_flags.Length, 4);
-            __static_jmp_flags = __expand_array_1;
+            byte[] jmp_flags_total = new byte[__static_jmp_flags.Length + 4];
+                        System.Array.Copy(__static_jmp_flags, jmp_flags_total, __static_jmp_flags.Length);
+            System.Array.Copy(jmp_flag, 0, jmp_flags_total, __static_jmp_flags.Length, 4);
+            __static_jmp_flags = jmp_flags_total;
             // The code bytes are appended last; the stream length should then equal the newest
             // running total minus whatever the first length entry started from.
-            byte[] __expand_array_2 = new byte[__static_bin_stream.Length + __static_bin_stream_element_0.Length];
-                        System.Array.Copy(__static_bin_stream, __expand_array_2, __static_bin_stream.Length);
-            System.Array.Copy(__static_bin_stream_element_0, 0, __expand_array_2, __static_bin_stream.Length, __static_bin_stream_element_0.Length);
-            __static_bin_stream = __expand_array_2;
-        }
+            byte[] bin_stream_total = new byte[__static_bin_stream.Length + code.Length];
+                        System.Array.Copy(__static_bin_stream, bin_stream_total, __static_bin_stream.Length);
+            System.Array.Copy(code, 0, bin_stream_total, __static_bin_stream.Length, code.Length);
+            __static_bin_stream = bin_stream_total;
         }
 
         /// <summary>
@@ -172,13 +169,12 @@ namespace WindowsApplication2
         {
             // The whole line is compared, so "FENCE" must match exactly, with no operands or
             // trailing spaces.
-            string line_string_substr_0_0x143_0x144 = line_string.Substring(0, line_string.Length); {
-            byte[] __static_bin_stream_element_3;
-            switch (line_string_substr_0_0x143_0x144)
+            byte[] code;
+            switch (line_string.Substring(0, line_string.Length))
             {
                 case "FENCE":
                     // Three bytes, so the running total grows by 3.
-                    __static_bin_stream_element_3 = new byte[3]
+                    code = new byte[3]
                     {15
                     ,174
                     ,240
@@ -192,40 +188,38 @@ namespace WindowsApplication2
                 }
                 // Little-endian running total plus 3. It needs at least one prior 4-byte entry.
                 // Example: 8 before gives 11.
-                uint __instr_length = 
-                    + ((uint) 
+                uint instr_length =
+                    ((uint)
                     __static_instr_length[__static_instr_length.Length - 4] 
                     + ((uint) __static_instr_length[__static_instr_length.Length - 3] << 8)
                     + ((uint) __static_instr_length[__static_instr_length.Length - 2] << 16)
                     + ((uint) __static_instr_length[__static_instr_length.Length - 1] << 24)) 
-                    + ((uint) __static_bin_stream_element_3.Length);
-                byte[] __return_element_3 = new byte[4] {
-                    (byte) ((__instr_length >>  0) & 0xff),
-                    (byte) ((__instr_length >>  8) & 0xff),
-                    (byte) ((__instr_length >> 16) & 0xff),
-                    (byte) ((__instr_length >> 24) & 0xff),
+                    + ((uint) code.Length);
+                byte[] length_entry = new byte[4] {
+                    (byte) ((instr_length >>  0) & 0xff),
+                    (byte) ((instr_length >>  8) & 0xff),
+                    (byte) ((instr_length >> 16) & 0xff),
+                    (byte) ((instr_length >> 24) & 0xff),
                 };
-                byte[] __element_4 = __return_element_3;
-                byte[] __expand_array_3 = new byte[__static_instr_length.Length + 4];
-                System.Array.Copy(__static_instr_length, __expand_array_3, __static_instr_length.Length);
-                System.Array.Copy(__element_4, 0, __expand_array_3, __static_instr_length.Length, 4);
-                __static_instr_length = __expand_array_3;
-            byte[] __element_5 = new byte[4] {0,
+                byte[] instr_length_total = new byte[__static_instr_length.Length + 4];
+                System.Array.Copy(__static_instr_length, instr_length_total, __static_instr_length.Length);
+                System.Array.Copy(length_entry, 0, instr_length_total, __static_instr_length.Length, 4);
+                __static_instr_length = instr_length_total;
+            byte[] jmp_flag = new byte[4] {0,
                 0,
                 0,
                 0
                 };
             // One zero flag entry per instruction, aligned with the length entries.
-            byte[] __expand_array_4 = new byte[__static_jmp_flags.Length + 4];
-                        System.Array.Copy(__static_jmp_flags, __expand_array_4, __static_jmp_flags.Length);
-            System.Array.Copy(__element_5, 0, __expand_array_4, __static_jmp_flags.Length, 4);
-            __static_jmp_flags = __expand_array_4;
+            byte[] jmp_flags_total = new byte[__static_jmp_flags.Length + 4];
+                        System.Array.Copy(__static_jmp_flags, jmp_flags_total, __static_jmp_flags.Length);
+            System.Array.Copy(jmp_flag, 0, jmp_flags_total, __static_jmp_flags.Length, 4);
+            __static_jmp_flags = jmp_flags_total;
             // Append the code bytes last, after both tables have grown.
-            byte[] __expand_array_5 = new byte[__static_bin_stream.Length + __static_bin_stream_element_3.Length];
-                        System.Array.Copy(__static_bin_stream, __expand_array_5, __static_bin_stream.Length);
-            System.Array.Copy(__static_bin_stream_element_3, 0, __expand_array_5, __static_bin_stream.Length, __static_bin_stream_element_3.Length);
-            __static_bin_stream = __expand_array_5;
-        }
+            byte[] bin_stream_total = new byte[__static_bin_stream.Length + code.Length];
+                        System.Array.Copy(__static_bin_stream, bin_stream_total, __static_bin_stream.Length);
+            System.Array.Copy(code, 0, bin_stream_total, __static_bin_stream.Length, code.Length);
+            __static_bin_stream = bin_stream_total;
         }
 
         /// <summary>
@@ -234,86 +228,85 @@ namespace WindowsApplication2
         /// </summary>
         private static void instr_INC(string line_string)
         {
-            string line_string_substr_0_0x228_0x229 = line_string.Substring(0, line_string.Length); {
-            byte[] __static_bin_stream_element_6;
+            byte[] code;
             // The register byte order (R4, R5 and R6 out of sequence) matches the NEG table; keep
             // the two tables consistent when adding registers.
-            switch (line_string_substr_0_0x228_0x229)
+            switch (line_string.Substring(0, line_string.Length))
             {
                 case "INC R0":
-                    __static_bin_stream_element_6 = new byte[2]
+                    code = new byte[2]
                     {255
                     ,192
                     };
                 break;
                 case "INC R1":
-                    __static_bin_stream_element_6 = new byte[2]
+                    code = new byte[2]
                     {255
                     ,193
                     };
                 break;
                 case "INC R2":
-                    __static_bin_stream_element_6 = new byte[2]
+                    code = new byte[2]
                     {255
                     ,194
                     };
                 break;
                 case "INC R3":
-                    __static_bin_stream_element_6 = new byte[2]
+                    code = new byte[2]
                     {255
                     ,195
                     };
                 break;
                 case "INC R4":
-                    __static_bin_stream_element_6 = new byte[2]
+                    code = new byte[2]
                     {255
                     ,198
                     };
                 break;
                 case "INC R5":
-                    __static_bin_stream_element_6 = new byte[2]
+                    code = new byte[2]
                     {255
                     ,199
                     };
                 break;
                 case "INC R6":
-                    __static_bin_stream_element_6 = new byte[2]
+                    code = new byte[2]
                     {255
                     ,196
                     };
                 break;
                 case "INC [R0]":
-                    __static_bin_stream_element_6 = new byte[2]
+                    code = new byte[2]
                     {255
                     ,  0
                     };
                 break;
                 case "INC [R1]":
-                    __static_bin_stream_element_6 = new byte[2]
+                    code = new byte[2]
                     {255
                     ,  1
                     };
                 break;
                 case "INC [R2]":
-                    __static_bin_stream_element_6 = new byte[2]
+                    code = new byte[2]
                     {255
                     ,  2
                     };
                 break;
                 case "INC [R3]":
-                    __static_bin_stream_element_6 = new byte[2]
+                    code = new byte[2]
                     {255
                     ,  3
                     };
                 break;
                 case "INC [R4]":
-                    __static_bin_stream_element_6 = new byte[2]
+                    code = new byte[2]
                     {255
                     ,  6
                     };
                 break;
                 case "INC [R5]":
-                    __static_bin_stream_element_6 = new byte[2]
+                    code = new byte[2]
                     {255
                     ,  7
                     };
@@ -321,7 +314,7 @@ namespace WindowsApplication2
                 case "INC [R6]":
                     // The [R6] form wraps the [R0] INC bytes between two identical 135, 224 pairs,
                     // so it adds 6 to the total instead of 2.
-                    __static_bin_stream_element_6 = new byte[6]
+                    code = new byte[6]
                     {135,
                     224,
                     255
@@ -338,40 +331,38 @@ namespace WindowsApplication2
                 }
                 // Previous little-endian total plus this instruction's length, 2 or 6. Example: 11
                 // plus a 6-byte INC [R6] gives 17, stored as 11 00 00 00 in hex.
-                uint __instr_length = 
-                    + ((uint) 
+                uint instr_length =
+                    ((uint)
                     __static_instr_length[__static_instr_length.Length - 4] 
                     + ((uint) __static_instr_length[__static_instr_length.Length - 3] << 8)
                     + ((uint) __static_instr_length[__static_instr_length.Length - 2] << 16)
                     + ((uint) __static_instr_length[__static_instr_length.Length - 1] << 24)) 
-                    + ((uint) __static_bin_stream_element_6.Length);
-                byte[] __return_element_6 = new byte[4] {
-                    (byte) ((__instr_length >>  0) & 0xff),
-                    (byte) ((__instr_length >>  8) & 0xff),
-                    (byte) ((__instr_length >> 16) & 0xff),
-                    (byte) ((__instr_length >> 24) & 0xff),
+                    + ((uint) code.Length);
+                byte[] length_entry = new byte[4] {
+                    (byte) ((instr_length >>  0) & 0xff),
+                    (byte) ((instr_length >>  8) & 0xff),
+                    (byte) ((instr_length >> 16) & 0xff),
+                    (byte) ((instr_length >> 24) & 0xff),
                 };
-                byte[] __element_7 = __return_element_6;
-                byte[] __expand_array_6 = new byte[__static_instr_length.Length + 4];
-                System.Array.Copy(__static_instr_length, __expand_array_6, __static_instr_length.Length);
-                System.Array.Copy(__element_7, 0, __expand_array_6, __static_instr_length.Length, 4);
-                __static_instr_length = __expand_array_6;
-            byte[] __element_8 = new byte[4] {0,
+                byte[] instr_length_total = new byte[__static_instr_length.Length + 4];
+                System.Array.Copy(__static_instr_length, instr_length_total, __static_instr_length.Length);
+                System.Array.Copy(length_entry, 0, instr_length_total, __static_instr_length.Length, 4);
+                __static_instr_length = instr_length_total;
+            byte[] jmp_flag = new byte[4] {0,
                 0,
                 0,
                 0
                 };
             // The flag entry is always zero here; each entry is 4 bytes so it stays aligned with
             // the length entries.
-            byte[] __expand_array_7 = new byte[__static_jmp_flags.Length + 4];
-                        System.Array.Copy(__static_jmp_flags, __expand_array_7, __static_jmp_flags.Length);
-            System.Array.Copy(__element_8, 0, __expand_array_7, __static_jmp_flags.Length, 4);
-            __static_jmp_flags = __expand_array_7;
-            byte[] __expand_array_8 = new byte[__static_bin_stream.Length + __static_bin_stream_element_6.Length];
-                        System.Array.Copy(__static_bin_stream, __expand_array_8, __static_bin_stream.Length);
-            System.Array.Copy(__static_bin_stream_element_6, 0, __expand_array_8, __static_bin_stream.Length, __static_bin_stream_element_6.Length);
-            __static_bin_stream = __expand_array_8;
-        }
+            byte[] jmp_flags_total = new byte[__static_jmp_flags.Length + 4];
+                        System.Array.Copy(__static_jmp_flags, jmp_flags_total, __static_jmp_flags.Length);
+            System.Array.Copy(jmp_flag, 0, jmp_flags_total, __static_jmp_flags.Length, 4);
+            __static_jmp_flags = jmp_flags_total;
+            byte[] bin_stream_total = new byte[__static_bin_stream.Length + code.Length];
+                        System.Array.Copy(__static_bin_stream, bin_stream_total, __static_bin_stream.Length);
+            System.Array.Copy(code, 0, bin_stream_total, __static_bin_stream.Length, code.Length);
+            __static_bin_stream = bin_stream_total;
         }
     } // class public partial class Form1 : Form
 } // namespace WindowsApplication2
