@@ -695,10 +695,10 @@ namespace WindowsApplication2
             // little-endian. The new end offset is that value plus this instruction's size, so the
             // table must already hold at least one entry, or the index goes negative. For example,
             // a previous end of 0x10 plus a 2-byte OR gives 0x12.
-            uint jb = (uint)__static_instr_length[__static_instr_length.Length - 4] + ((uint)(__static_instr_length[__static_instr_length.Length - 3] << 8) + ((uint)(__static_instr_length[__static_instr_length.Length - 2] << 16) + ((uint)(__static_instr_length[__static_instr_length.Length - 1] << 24)))) + (uint)bytes.Length;
+            uint end_offset = (uint)__static_instr_length[__static_instr_length.Length - 4] + ((uint)(__static_instr_length[__static_instr_length.Length - 3] << 8) + ((uint)(__static_instr_length[__static_instr_length.Length - 2] << 16) + ((uint)(__static_instr_length[__static_instr_length.Length - 1] << 24)))) + (uint)bytes.Length;
             // The new end offset is stored little-endian, matching how the previous value was
             // read, so 0x12 becomes 12 00 00 00.
-            byte[] s = new byte[] { (byte)((jb >> 00) & 0xFF), (byte)((jb >> 08) & 0xFF), (byte)((jb >> 16) & 0xFF), (byte)((jb >> 24) & 0xFF) };
+            byte[] s = new byte[] { (byte)((end_offset >> 00) & 0xFF), (byte)((end_offset >> 08) & 0xFF), (byte)((end_offset >> 16) & 0xFF), (byte)((end_offset >> 24) & 0xFF) };
 
             // Arrays are grown by copying into a new array one size larger. Each call costs time
             // proportional to the table size, but the existing entries keep their positions.
