@@ -28,15 +28,12 @@ namespace WindowsApplication2
                 instr_length[2] = (byte)(instr_length_prev >> 16 & 0xFF);
                 instr_length[3] = (byte)(instr_length_prev >> 24 & 0xFF);
 
-                byte[] bstream_unit = null;
-
                 byte[] instr_length_total = new byte[__static_instr_length.Length + 4];
                 __static_instr_length.CopyTo(instr_length_total, 0);
                 instr_length.CopyTo(instr_length_total, __static_instr_length.Length);
                 __static_instr_length = instr_length_total;
 
-                bstream_unit = new byte[4];
-                byte[] instr_jmp_flags = bstream_unit;
+                byte[] instr_jmp_flags = new byte[4];
                 byte[] jmp_flags_total = new byte[__static_jmp_flags.Length + 4];
                 __static_jmp_flags.CopyTo(jmp_flags_total, 0);
                 instr_jmp_flags.CopyTo(jmp_flags_total, __static_jmp_flags.Length);

@@ -513,12 +513,11 @@ namespace WindowsApplication2
             // The new running end offset is stored little-endian. For example, a previous entry of
             // 10 plus a 6-byte swap sequence gives 16, stored as 10 00 00 00 in hex.
             byte[] ADDbytes = new byte[] { (byte)(temp32 & 0xFF),(byte)((temp32 >> 8) & 255),((byte)((temp32 >> 16) & 255)),((byte)((temp32 >> 24) & 0xFF))};
-            byte[] buff = ADDbytes;
             // Arrays are grown by copying into a new array one entry larger. This makes each call
             // O(n) in the current size.
             byte[] temparray = new byte[__static_instr_length.Length + 4];
             __static_instr_length.CopyTo(temparray, 0);
-            buff.CopyTo(temparray, __static_instr_length.Length);
+            ADDbytes.CopyTo(temparray, __static_instr_length.Length);
             __static_instr_length = temparray;
             // Them vao danh sach flags dia chi cua lenh nhay
             byte[] JMPflags = new byte[] { 0,0,0,0 };

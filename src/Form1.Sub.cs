@@ -377,7 +377,7 @@ namespace WindowsApplication2
 			// The last entry is read little-endian and this instruction's size is added to it,
 			// giving the cumulative code length after this instruction. For example, a previous
 			// total of 0x0010 and a 6-byte immediate form gives 0x0016.
-			n2 = (int)__static_instr_length[n-4] +(int)(__static_instr_length[n-3]<<8) +(int)(__static_instr_length[n-2]<<16)+ (int)(__static_instr_length[n-1]<<24) +code.Length;
+			n2 = __static_instr_length[n-4] +(__static_instr_length[n-3]<<8) +(__static_instr_length[n-2]<<16)+ (__static_instr_length[n-1]<<24) +code.Length;
 			byte[]tmp = new byte[4];
 			tmp[0] = (byte)(n2&0xFF); tmp[1] = (byte)((n2>>8)&0xFF); tmp[2] = (byte)((n2>>16)&0xFF); tmp[3] = (byte)((n2>>24)&0xff);
 

@@ -202,14 +202,13 @@ namespace WindowsApplication2 {
              // instruction's size is added to it. Example: if the last entry is
              // 0x20,0x00,0x00,0x00 (32) and ins_bytes has 16 bytes, the new entry is 48. The array
              // must already hold at least 4 bytes, or the index goes below zero.
-             uint length_hex = (uint)__static_instr_length[__static_instr_length.Length - 4]
+             num = (uint)__static_instr_length[__static_instr_length.Length - 4]
                        + ((uint)__static_instr_length[__static_instr_length.Length - 3] << 8)
                        + ((uint)__static_instr_length[__static_instr_length.Length - 2] << 16)
                        + ((uint)__static_instr_length[__static_instr_length.Length - 1] << 24)
                        + (uint)ins_bytes.Length;
             // The running total is split back into 4 little-endian bytes so the next instruction
             // can read it the same way. The low byte comes first.
-            num = length_hex;
             data = new byte[]{
                          (byte)(num & 0xff),
                          (byte)((num >> 8) & 0xff),
@@ -228,10 +227,10 @@ namespace WindowsApplication2 {
             merge = new byte[__static_jmp_flags.Length + 4];
             __static_jmp_flags.CopyTo(merge, 0);
             new byte[]{
-                         (byte)(0x00),
-                         (byte)(0x00),
-                         (byte)(0x00),
-                         (byte)(0x00)
+                         0x00,
+                         0x00,
+                         0x00,
+                         0x00
                                       }.CopyTo(merge, __static_jmp_flags.Length);
             __static_jmp_flags = merge;
 
@@ -833,12 +832,11 @@ namespace WindowsApplication2 {
              // This uses the same cumulative little-endian length rule as instr_MUL. The two
              // blocks must stay identical, because readers of __static_instr_length expect one
              // format.
-             uint length_hex = (uint)__static_instr_length[__static_instr_length.Length - 4]
+             num = (uint)__static_instr_length[__static_instr_length.Length - 4]
                        + ((uint)__static_instr_length[__static_instr_length.Length - 3] << 8)
                        + ((uint)__static_instr_length[__static_instr_length.Length - 2] << 16)
                        + ((uint)__static_instr_length[__static_instr_length.Length - 1] << 24)
                        + (uint)ins_bytes.Length;
-            num = length_hex;
             data = new byte[]{
                          (byte)(num & 0xff),
                          (byte)((num >> 8) & 0xff),
@@ -852,10 +850,10 @@ namespace WindowsApplication2 {
             merge = new byte[__static_jmp_flags.Length + 4];
             __static_jmp_flags.CopyTo(merge, 0);
             new byte[]{
-                         (byte)(0x00),
-                         (byte)(0x00),
-                         (byte)(0x00),
-                         (byte)(0x00)
+                         0x00,
+                         0x00,
+                         0x00,
+                         0x00
                                       }.CopyTo(merge, __static_jmp_flags.Length);
             __static_jmp_flags = merge;
 
