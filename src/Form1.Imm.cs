@@ -17,16 +17,16 @@ namespace WindowsApplication2
                 jump_target_bstream[2] = (byte)(jump_target >> 16 & 0xFF);
                 jump_target_bstream[3] = (byte)(jump_target >> 24 & 0xFF);
 
-                UInt32 instr_length_prev = __static_instr_length[__static_instr_length.Length - 4]
+                UInt32 end_offset = __static_instr_length[__static_instr_length.Length - 4]
                           + __static_instr_length[__static_instr_length.Length - 3] * 0x100U
                           + __static_instr_length[__static_instr_length.Length - 2] * 0x10000U
                           + __static_instr_length[__static_instr_length.Length - 1] * 0x1000000U
                           + (uint)jump_target_bstream.Length;
                 byte[] instr_length = new byte[4];
-                instr_length[0] = (byte)(instr_length_prev & 0xFF);
-                instr_length[1] = (byte)(instr_length_prev >> 8 & 0xFF);
-                instr_length[2] = (byte)(instr_length_prev >> 16 & 0xFF);
-                instr_length[3] = (byte)(instr_length_prev >> 24 & 0xFF);
+                instr_length[0] = (byte)(end_offset & 0xFF);
+                instr_length[1] = (byte)(end_offset >> 8 & 0xFF);
+                instr_length[2] = (byte)(end_offset >> 16 & 0xFF);
+                instr_length[3] = (byte)(end_offset >> 24 & 0xFF);
 
                 byte[] instr_length_total = new byte[__static_instr_length.Length + 4];
                 __static_instr_length.CopyTo(instr_length_total, 0);
